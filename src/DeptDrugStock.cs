@@ -1,0 +1,13 @@
+namespace SelbeNo
+{
+    public class DeptDrugStock : DrugStock
+    {
+        private decimal fromStockId;
+
+        public decimal FromStockId
+        {
+            get => fromStockId;
+            set => fromStockId = value;
+        }
+    }
+}
