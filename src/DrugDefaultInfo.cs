@@ -7,7 +7,7 @@ namespace SelbeNo
     /// <summary>
     /// 药品默认记录实体类
     /// </summary>
-    public class DrugDefaultInfo : ZYUtilTools.IModel
+    public class DrugDefaultInfo : IModel
     {
         #region 字段
         private decimal autoId;

@@ -9,7 +9,7 @@ namespace SelbeNo
     /// looked-up codes to the base patient fields, and can round-trip itself through a flat XML
     /// document under /root.
     /// </summary>
-    public class OutPAT : AbstractPAT, ZYUtilTools.IModel
+    public class OutPAT : AbstractPAT, IModel
     {
         private decimal outPatId;
         private string outPatCode;

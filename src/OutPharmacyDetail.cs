@@ -1,6 +1,6 @@
 using System;
 using System.Xml;
-using PelteTix;
+using ZYUtilTools;
 
 namespace SelbeNo
 {
