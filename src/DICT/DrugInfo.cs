@@ -91,8 +91,7 @@ namespace SelbeNo.DICT
             // side must use the same decimal separator.
             XMLHelper.CreateSingleElement(root, "DosePerUnit", DosePerUnit.ToString());
             XMLHelper.CreateSingleElement(root, "InputCode", InputCode);
-            // The element written for IsInvalid is named FlagInvalid.
-            XMLHelper.CreateSingleElement(root, "FlagInvalid", IsInvalid.ToString());
+            XMLHelper.CreateSingleElement(root, "IsInvalid", IsInvalid.ToString());
             XMLHelper.CreateSingleElement(root, "UsageId", UsageId.ToString());
             XMLHelper.CreateSingleElement(root, "ChargeType", ChargeType.ToString());
             XMLHelper.CreateSingleElement(root, "ExeDeptId", ExeDeptId);
@@ -112,10 +111,8 @@ namespace SelbeNo.DICT
         }
 
         /// <summary>
-        /// Restores fields from DrugId through PharId only. The flag fields and the fields from
-        /// AntibioticsGrade onward keep their existing values. Any missing element or text that
-        /// cannot be parsed raises one generic exception, and the fields set before it stay
-        /// changed.
+        /// Restores every field that ToXML writes. Any missing element or text that cannot be
+        /// parsed raises one generic exception, and the fields set before it stay changed.
         /// </summary>
         public bool InitByXML(XmlDocument xmldoc)
         {
@@ -133,13 +130,21 @@ namespace SelbeNo.DICT
                 this.DrugFormId = int.Parse(root.SelectSingleNode("DrugFormId").InnerText);
                 this.DosePerUnit = decimal.Parse(root.SelectSingleNode("DosePerUnit").InnerText);
                 this.InputCode = root.SelectSingleNode("InputCode").InnerText;
-                // Reads the element named IsInvalid.
                 this.IsInvalid = int.Parse(root.SelectSingleNode("IsInvalid").InnerText);
                 this.UsageId = int.Parse(root.SelectSingleNode("UsageId").InnerText);
                 this.ChargeType = int.Parse(root.SelectSingleNode("ChargeType").InnerText);
                 this.ExeDeptId = root.SelectSingleNode("ExeDeptId").InnerText;
                 this.InExeDeptId = root.SelectSingleNode("InExeDeptId").InnerText;
                 this.PharId = decimal.Parse(root.SelectSingleNode("PharId").InnerText);
+                this.AntibioticsGrade = int.Parse(root.SelectSingleNode("AntibioticsGrade").InnerText);
+                this.IsExpensive = root.SelectSingleNode("IsExpensive").InnerText == "1" ? true : false;
+                this.IsPoison = root.SelectSingleNode("IsPoison").InnerText == "1" ? true : false;
+                this.IsPsychotropic1 = root.SelectSingleNode("IsPsychotropic1").InnerText == "1" ? true : false;
+                this.IsPsychotropic2 = root.SelectSingleNode("IsPsychotropic2").InnerText == "1" ? true : false;
+                this.IsNationalSta = root.SelectSingleNode("IsNationalSta").InnerText == "1" ? true : false;
+                this.IsProvSta = root.SelectSingleNode("IsProvSta").InnerText == "1" ? true : false;
+                this.IsCitySta = root.SelectSingleNode("IsCitySta").InnerText == "1" ? true : false;
+                this.UsageDictId = int.Parse(root.SelectSingleNode("UsageDictId").InnerText);
             }
             catch
             {
