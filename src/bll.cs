@@ -688,7 +688,7 @@ namespace SelbeNo
                     {
                         if (value[i] <= '9')
                         {
-                            unit = value.Substring(i);
+                            unit = value.Substring(i + 1);
                             this.ageVal = Convert.ToDouble(value.Substring(0, i + 1));
                             if (unit == "小时" || unit == "时")
                             {
