@@ -13,10 +13,9 @@ namespace SelbeNo.DICT{
         public DrugForm() : base(HisDictType.DrugForm) { }
 
         /// <summary>
-        /// Passes id and name only to the base class. DrugFormId and DrugFormName stay 0 and null
-        /// here, and ToXML writes those unset values.
+        /// The id and name go to the base class and also set DrugFormId and DrugFormName.
         /// </summary>
-        public DrugForm(int id, string name) : base(HisDictType.DrugForm, id, name) { }
+        public DrugForm(int id, string name) : base(HisDictType.DrugForm, id, name) { this._drugformid = id; this._drugformname = name; }
         #endregion
 
         /// <summary>

@@ -16,12 +16,13 @@ namespace SelbeNo.DICT
 
 
         /// <summary>
-        /// Fills the base id and name only. DrugShelfId is not set by this constructor.
+        /// The id and name go to the base class and also set DrugShelfId and DrugShelfName.
         /// </summary>
         public DrugShelf(int id, string name)
             : base(HisDictType.DrugShelfDict, id, name)
         {
-
+            this.DrugShelfId = id;
+            this.DrugShelfName = name;
         }
 
         #region 属性

@@ -26,11 +26,12 @@ namespace SelbeNo.DICT
         }
 
         /// <summary>
-        /// Sets the base id and name only; DrugStorageId and DrugStorageName stay at their defaults
-        /// until they are assigned.
+        /// The id and name go to the base class and also set DrugStorageId and DrugStorageName.
         /// </summary>
         public DrugStorage(int id, string name) : base(HisDictType.DrugStorage, id, name)
         {
+            this.drugStorageId = id;
+            this.drugStorageName = name;
         }
 
         public int DrugStorageId

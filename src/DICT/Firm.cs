@@ -18,12 +18,11 @@ namespace SelbeNo.DICT
         { }
 
         /// <summary>
-        /// The id and name go to the base dictionary class. FirmId and FirmUnitName are separate
-        /// fields and are not set by this constructor.
+        /// The id and name go to the base dictionary class and also set FirmId and FirmUnitName.
         /// </summary>
         public Firm(string id, string name)
             : base(HisDictType.Firm, id, name)
-        { }
+        { this.firmId = id; this.firmUnitName = name; }
 
         /// <summary>
         /// 厂商编码

@@ -78,12 +78,13 @@ namespace SelbeNo.DICT
         }
 
         /// <summary>
-        /// Passes id and name to the base class only. FrequencyId and FrequencyName stay at their
-        /// defaults until they are set.
+        /// The id and name go to the base class and also set FrequencyId and FrequencyName.
         /// </summary>
         public Frequencies(int id, string name)
             : base(HisDictType.FREQUENCIES, id, name)
         {
+            this.frequencyId = id;
+            this.frequencyName = name;
         }
         
         /// <summary>

@@ -15,12 +15,13 @@ namespace SelbeNo.DICT
 
 
         /// <summary>
-        /// Fills the base id and name only. The ProducArea* properties below stay null.
+        /// The id and name go to the base class and also set ProducAreaId and ProducAreaName.
         /// </summary>
         public ProductArea(String id, String name)
             : base(HisDictType.ProductAreaDict, id, name)
         {
-
+            this.ProducAreaId = id;
+            this.ProducAreaName = name;
         }
 
 

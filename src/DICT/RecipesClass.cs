@@ -24,6 +24,8 @@ namespace SelbeNo.DICT
         public RecipesClass(int id,string name)
             : base(HisDictType.RecipesClass,id, name)
         { 
+            _recipesid = id;
+            _recipesname = name;
         }
         public int RecipeId
         {

@@ -10,8 +10,8 @@ namespace SelbeNo.DICT
     public class Sex : AbstractDictIntId
     {
         /// <summary>
-        /// SexId and SexName are kept in their own fields, separate from whatever id and name are
-        /// passed to the base constructor.
+        /// SexId and SexName are kept in their own fields. The constructor with an id and name fills
+        /// them as well as the base class; later changes to one side do not reach the other.
         /// </summary>
         private int _sexId;
         private string _sexName;
@@ -54,10 +54,9 @@ namespace SelbeNo.DICT
         public Sex() : base(HisDictType.Sex) { }
 
         /// <summary>
-        /// The id and name go only to the base class. SexId and SexName stay at 0 and null until
-        /// they are set directly or loaded from XML.
+        /// The id and name go to the base class and also set SexId and SexName.
         /// </summary>
-        public Sex(int id,string name) : base(HisDictType.Sex,id,name) { }
+        public Sex(int id,string name) : base(HisDictType.Sex,id,name) { _sexId = id; _sexName = name; }
 
         /// <summary>
         /// 性别编码

@@ -17,12 +17,11 @@ namespace SelbeNo.DICT
         { }
 
         /// <summary>
-        /// The id and name go to the base dictionary class. UsageId and UsageName are separate
-        /// fields and are not set by this constructor.
+        /// The id and name go to the base dictionary class and also set UsageId and UsageName.
         /// </summary>
         public UsageClass(int id, string name)
             : base(HisDictType.Usage, id, name)
-        { }
+        { this.usageId = id; this.usageName = name; }
 
         /// <summary>
         /// 用法编码
