@@ -86,11 +86,10 @@ namespace SelbeNo
         }
 
 		/// <summary>
-		/// Declared with new rather than override. A call through a Department reference runs
-		/// Department.ToXML and writes the department fields, while a call through an OutDepartment
+		/// Overrides Department.ToXML, so a call through a Department reference or an OutDepartment
 		/// reference writes only these four elements.
 		/// </summary>
-		public new XmlDocument ToXML()
+		public override XmlDocument ToXML()
 		{
 			XmlDocument doc = new XmlDocument();
 			XmlDeclaration dec = doc.CreateXmlDeclaration("1.0", "utf-8", null);
