@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Net;
 using System.Text;
 using System.Xml;
 using ZYUtilTools;
@@ -292,12 +293,25 @@ namespace SelbeNo
         {
             StringBuilder sb = new StringBuilder();
             sb.Append("<td  onmouseover=\"switchSelectCss(this)\" onmouseout=\"switchUnSelectCss(this)\" onclick =\"ToolBarClick('");
-            sb.Append("toolbar_" + this.DhtmlxType + "_" + this.PopedomItemId);
-            sb.Append("','" + this.PopedomURL + "','" + this.PopedomName + "'");
+            sb.Append(ToScriptAttr("toolbar_" + this.DhtmlxType + "_" + this.PopedomItemId));
+            sb.Append("','" + ToScriptAttr(this.PopedomURL) + "','" + ToScriptAttr(this.PopedomName) + "'");
             sb.Append(")\" class=\"mouser_out_td\">");
-            sb.Append(this.PopedomName);
+            sb.Append(WebUtility.HtmlEncode(this.PopedomName));
             sb.Append("</td>");
             return sb.ToString();
+        }
+
+        private static string ToScriptAttr(string s)
+        {
+            if (s == null) return string.Empty;
+            StringBuilder js = new StringBuilder();
+            foreach (char c in s)
+            {
+                if (c == '\\' || c == '\'' || c == '"') js.Append('\\').Append(c);
+                else if (c < ' ' || c == '<' || c == '>' || c == '&') js.Append("\\u").Append(((int)c).ToString("x4"));
+                else js.Append(c);
+            }
+            return WebUtility.HtmlEncode(js.ToString());
         }
     }
 }
