@@ -108,7 +108,7 @@ namespace SelbeNo
                 Password = node.SelectSingleNode("password").InnerText;
                 InputCode = node.SelectSingleNode("inputCode").InnerText;
                 FullCode = node.SelectSingleNode("fullCode").InnerText;
-                UserClassId = int.Parse(node.SelectSingleNode("userClassId").InnerText);
+                UserClassId = string.IsNullOrEmpty(node.SelectSingleNode("userClassId").InnerText) ? (int?)null : int.Parse(node.SelectSingleNode("userClassId").InnerText);
                 OrderNo = int.Parse(node.SelectSingleNode("orderNo").InnerText);
                 IsInvalid = (node.SelectSingleNode("isInvalid").InnerText == "1" ? 1 : 0) != 0;
                 BlackPic = System.Convert.FromBase64String(node.SelectSingleNode("blackPic").InnerText);
@@ -144,8 +144,8 @@ namespace SelbeNo
             XMLHelper.CreateSingleElement(root, "inputCode", InputCode);
             XMLHelper.CreateSingleElement(root, "fullCode", FullCode);
             XMLHelper.CreateSingleElement(root, "userClassId", UserClassId.ToString());
-            XMLHelper.CreateSingleElement(root, "blackPic", System.Convert.ToBase64String(BlackPic));
-            XMLHelper.CreateSingleElement(root, "redPic", System.Convert.ToBase64String(RedPic));
+            XMLHelper.CreateSingleElement(root, "blackPic", BlackPic == null ? string.Empty : System.Convert.ToBase64String(BlackPic));
+            XMLHelper.CreateSingleElement(root, "redPic", RedPic == null ? string.Empty : System.Convert.ToBase64String(RedPic));
             XMLHelper.CreateSingleElement(root, "orderNo", OrderNo.ToString());
             return xmlDocument;
         }
