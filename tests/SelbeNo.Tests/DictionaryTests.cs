@@ -33,6 +33,12 @@ namespace SelbeNoTests
             back.InitByXML(doc);
             Assert.Equal(4, ((BedClass)back).IdParseInt);
             Assert.Equal("普通床", ((BedClass)back).Name);
+
+            // An entry made with an id and a name gives them back from its own fields too.
+            Sex sex = new Sex(1, "男");
+            Assert.Equal("1", sex.GetId());
+            Assert.Equal("男", sex.GetName());
+            Assert.Equal("男", sex.ToXML().SelectSingleNode("/root/SexName").InnerText);
         }
 
         [Fact]

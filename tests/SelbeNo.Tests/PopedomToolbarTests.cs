@@ -43,6 +43,13 @@ namespace SelbeNoTests
             Assert.StartsWith("<td ", cell);
             Assert.Contains("ToolBarClick('toolbar_button_5','save.aspx','保存')", cell);
             Assert.EndsWith(">保存</td>", cell);
+
+            // A name with an apostrophe and an ampersand stays one script argument and one text.
+            Popedom notes = new Popedom { PopedomItemId = 8, DhtmlxType = "button", PopedomName = "Doctor's A&E notes", PopedomURL = "notes.aspx" };
+            XmlDocument doc = new XmlDocument();
+            doc.LoadXml(notes.ToToolBarHTML());
+            Assert.Equal("ToolBarClick('toolbar_button_8','notes.aspx','Doctor\\'s A\\u0026E notes')", doc.DocumentElement.GetAttribute("onclick"));
+            Assert.Equal("Doctor's A&E notes", doc.DocumentElement.InnerText);
         }
     }
 }

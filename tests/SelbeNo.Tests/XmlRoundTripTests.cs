@@ -93,6 +93,24 @@ namespace SelbeNoTests
         }
 
         [Fact]
+        public void UserWithoutPicturesAndOutDepartmentThroughItsBaseComeBack()
+        {
+            User user = new User { UserId = "U02", UserName = "赵护士", Password = "secret" };
+            User userBack = new User { UserClassId = 5 };
+            userBack.InitByXML(user.ToXML());
+            Assert.Equal("赵护士", userBack.UserName);
+            Assert.Null(userBack.UserClassId);
+            Assert.Empty(userBack.BlackPic);
+
+            Department dept = new OutDepartment { IsRegister = false, OrderNoOut = 4, Position_NO = 2 };
+            OutDepartment deptBack = new OutDepartment();
+            deptBack.InitByXML(dept.ToXML());
+            Assert.False(deptBack.IsRegister);
+            Assert.Equal(4, deptBack.OrderNoOut);
+            Assert.Equal(2, deptBack.Position_NO);
+        }
+
+        [Fact]
         public void DocumentLackingAnElementIsRefused()
         {
             XmlDocument doc = new OutPAT { PatName = "张三", Age = "35岁" }.ToXML();
