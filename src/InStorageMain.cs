@@ -10,69 +10,69 @@ namespace SelbeNo
     /// </summary>
     public class InStorageMain
     {
-        private decimal bmh;
-        public decimal InStorageId { get { return bmh; } set { bmh = value; } }
-        private string bmi;
-        public string InStorageCode { get { return bmi; } set { bmi = value; } }
-        private int bmj;
-        public int InStorageClassId { get { return bmj; } set { bmj = value; } }
-        private string bmk;
-        public string DeptId { get { return bmk; } set { bmk = value; } }
-        private string bml;
-        public string DrugType { get { return bml; } set { bml = value; } }
-        private int bmm;
-        public int FirmId { get { return bmm; } set { bmm = value; } }
-        private string bmn;
-        public string ReceiverId { get { return bmn; } set { bmn = value; } }
-        private string bmo;
-        public string ProcurementId { get { return bmo; } set { bmo = value; } }
-        private string bmp;
-        public string BuyerId { get { return bmp; } set { bmp = value; } }
-        private DateTime bmq;
-        public DateTime CreateTime { get { return bmq; } set { bmq = value; } }
-        private string bmr;
-        public string Source { get { return bmr; } set { bmr = value; } }
-        private decimal bms;
-        public decimal Surcharge { get { return bms; } set { bms = value; } }
-        private decimal bmt;
-        public decimal Due { get { return bmt; } set { bmt = value; } }
-        private bool bmu;
-        public bool IsTally { get { return bmu; } set { bmu = value; } }
+        private decimal inStorageId;
+        public decimal InStorageId { get { return inStorageId; } set { inStorageId = value; } }
+        private string inStorageCode;
+        public string InStorageCode { get { return inStorageCode; } set { inStorageCode = value; } }
+        private int inStorageClassId;
+        public int InStorageClassId { get { return inStorageClassId; } set { inStorageClassId = value; } }
+        private string deptId;
+        public string DeptId { get { return deptId; } set { deptId = value; } }
+        private string drugType;
+        public string DrugType { get { return drugType; } set { drugType = value; } }
+        private int firmId;
+        public int FirmId { get { return firmId; } set { firmId = value; } }
+        private string receiverId;
+        public string ReceiverId { get { return receiverId; } set { receiverId = value; } }
+        private string procurementId;
+        public string ProcurementId { get { return procurementId; } set { procurementId = value; } }
+        private string buyerId;
+        public string BuyerId { get { return buyerId; } set { buyerId = value; } }
+        private DateTime createTime;
+        public DateTime CreateTime { get { return createTime; } set { createTime = value; } }
+        private string source;
+        public string Source { get { return source; } set { source = value; } }
+        private decimal surcharge;
+        public decimal Surcharge { get { return surcharge; } set { surcharge = value; } }
+        private decimal due;
+        public decimal Due { get { return due; } set { due = value; } }
+        private bool isTally;
+        public bool IsTally { get { return isTally; } set { isTally = value; } }
 
-        private bool bmv;
-        public bool IsSettleAccounts { get { return bmv; } set { bmv = value; } }
-        private string bmw;
-        public string SettleAccountsOperatorId { get { return bmw; } set { bmw = value; } }
-        private int bmx;
-        public int DrugTallyId { get { return bmx; } set { bmx = value; } }
-        private string bmy;
-        public string Memo { get { return bmy; } set { bmy = value; } }
-        private string bmz;
-        public string OperatorId { get { return bmz; } set { bmz = value; } }
-        private string bna;
-        public string TallyOperatorId { get { return bna; } set { bna = value; } }
-        private bool bnb;
-        public bool IsInvalid { get { return bnb; } set { bnb = value; } }
-        private DateTime bnc;
-        public DateTime TallyTime { get { return bnc; } set { bnc = value; } }
-        private bool bnd;
-        public bool IsAbatement { get { return bnd; } set { bnd = value; } }
-        private string bne;
-        public string HospitalId { get { return bne; } set { bne = value; } }
-        private bool bnf;
-        public bool IsToOfficial { get { return bnf; } set { bnf = value; } }
+        private bool isSettleAccounts;
+        public bool IsSettleAccounts { get { return isSettleAccounts; } set { isSettleAccounts = value; } }
+        private string settleAccountsOperatorId;
+        public string SettleAccountsOperatorId { get { return settleAccountsOperatorId; } set { settleAccountsOperatorId = value; } }
+        private int drugTallyId;
+        public int DrugTallyId { get { return drugTallyId; } set { drugTallyId = value; } }
+        private string memo;
+        public string Memo { get { return memo; } set { memo = value; } }
+        private string operatorId;
+        public string OperatorId { get { return operatorId; } set { operatorId = value; } }
+        private string tallyOperatorId;
+        public string TallyOperatorId { get { return tallyOperatorId; } set { tallyOperatorId = value; } }
+        private bool isInvalid;
+        public bool IsInvalid { get { return isInvalid; } set { isInvalid = value; } }
+        private DateTime tallyTime;
+        public DateTime TallyTime { get { return tallyTime; } set { tallyTime = value; } }
+        private bool isAbatement;
+        public bool IsAbatement { get { return isAbatement; } set { isAbatement = value; } }
+        private string hospitalId;
+        public string HospitalId { get { return hospitalId; } set { hospitalId = value; } }
+        private bool isToOfficial;
+        public bool IsToOfficial { get { return isToOfficial; } set { isToOfficial = value; } }
 
         /// <summary>
         /// ToXML does not write IsToOfficial, ToOfficialTime, ToOfficialOperatorId or
         /// TmpInStorageId, and InitByXML does not read them. After an XML round trip they keep
         /// whatever the receiving object already held.
         /// </summary>
-        private DateTime bng;
-        public DateTime ToOfficialTime { get { return bng; } set { bng = value; } }
-        private string bnh;
-        public string ToOfficialOperatorId { get { return bnh; } set { bnh = value; } }
-        private decimal bni;
-        public decimal TmpInStorageId { get { return bni; } set { bni = value; } }
+        private DateTime toOfficialTime;
+        public DateTime ToOfficialTime { get { return toOfficialTime; } set { toOfficialTime = value; } }
+        private string toOfficialOperatorId;
+        public string ToOfficialOperatorId { get { return toOfficialOperatorId; } set { toOfficialOperatorId = value; } }
+        private decimal tmpInStorageId;
+        public decimal TmpInStorageId { get { return tmpInStorageId; } set { tmpInStorageId = value; } }
 
         /// <summary>
         /// Element names here must match the names InitByXML looks up, since reading is by name and
@@ -181,9 +181,9 @@ namespace SelbeNo
     /// </summary>
     public class DrugStorageStock : DrugStock
     {
-        private decimal bnj;
-        public decimal PurchasePrice2 { get { return this.bnj; } set { this.bnj = value; } }
-        private decimal bnk;
-        public decimal RetailPrice2 { get { return this.bnk; } set { this.bnk = value; } }
+        private decimal purchasePrice2;
+        public decimal PurchasePrice2 { get { return this.purchasePrice2; } set { this.purchasePrice2 = value; } }
+        private decimal retailPrice2;
+        public decimal RetailPrice2 { get { return this.retailPrice2; } set { this.retailPrice2 = value; } }
     }
 }

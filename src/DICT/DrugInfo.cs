@@ -10,62 +10,62 @@ namespace SelbeNo.DICT
     /// </summary>
     public class DrugInfo
     {
-        private decimal bno;
-        public decimal DrugId { get { return bno; } set { bno = value; } }
-        private string bnp;
-        public string DrugCode { get { return bnp; } set { bnp = value; } }
-        private string bnq;
-        public string DrugName { get { return bnq; } set { bnq = value; } }
-        private string bnr;
-        public string DrugClassId { get { return bnr; } set { bnr = value; } }
-        private string bns;
-        public string DrugSpec { get { return bns; } set { bns = value; } }
-        private int bnt;
-        public int MeasureUnitId { get { return bnt; } set { bnt = value; } }
-        private int bnu;
-        public int DoseUnitId { get { return bnu; } set { bnu = value; } }
-        private int bnv;
-        public int DrugToxiPropertyId { get { return bnv; } set { bnv = value; } }
-        private int bnw;
-        public int DrugFormId { get { return bnw; } set { bnw = value; } }
-        private decimal bnx;
-        public decimal DosePerUnit { get { return bnx; } set { bnx = value; } }
-        private string bny;
-        public string InputCode { get { return bny; } set { bny = value; } }
-        private int bnz;
+        private decimal drugId;
+        public decimal DrugId { get { return drugId; } set { drugId = value; } }
+        private string drugCode;
+        public string DrugCode { get { return drugCode; } set { drugCode = value; } }
+        private string drugName;
+        public string DrugName { get { return drugName; } set { drugName = value; } }
+        private string drugClassId;
+        public string DrugClassId { get { return drugClassId; } set { drugClassId = value; } }
+        private string drugSpec;
+        public string DrugSpec { get { return drugSpec; } set { drugSpec = value; } }
+        private int measureUnitId;
+        public int MeasureUnitId { get { return measureUnitId; } set { measureUnitId = value; } }
+        private int doseUnitId;
+        public int DoseUnitId { get { return doseUnitId; } set { doseUnitId = value; } }
+        private int drugToxiPropertyId;
+        public int DrugToxiPropertyId { get { return drugToxiPropertyId; } set { drugToxiPropertyId = value; } }
+        private int drugFormId;
+        public int DrugFormId { get { return drugFormId; } set { drugFormId = value; } }
+        private decimal dosePerUnit;
+        public decimal DosePerUnit { get { return dosePerUnit; } set { dosePerUnit = value; } }
+        private string inputCode;
+        public string InputCode { get { return inputCode; } set { inputCode = value; } }
+        private int isInvalid;
         /// <summary>
         /// Held as an int, not a bool, and written with int ToString. It is not mapped to "1"/"0"
         /// like the bool flags.
         /// </summary>
-        public int IsInvalid { get { return bnz; } set { bnz = value; } }
-        private int boa;
-        public int UsageId { get { return boa; } set { boa = value; } }
-        private int bob;
-        public int ChargeType { get { return bob; } set { bob = value; } }
-        private string boc;
-        public string ExeDeptId { get { return boc; } set { boc = value; } }
-        private decimal bod;
-        public decimal PharId { get { return bod; } set { bod = value; } }
-        private string boe;
-        public string InExeDeptId { get { return boe; } set { boe = value; } }
-        private int bof;
-        public int AntibioticsGrade { get { return bof; } set { bof = value; } }
-        private bool bog;
-        public bool IsExpensive { get { return bog; } set { bog = value; } }
-        private bool boh;
-        public bool IsPoison { get { return boh; } set { boh = value; } }
-        private bool boi;
-        public bool IsPsychotropic1 { get { return boi; } set { boi = value; } }
-        private bool boj;
-        public bool IsPsychotropic2 { get { return boj; } set { boj = value; } }
-        private bool bok;
-        public bool IsNationalSta { get { return bok; } set { bok = value; } }
-        private bool bol;
-        public bool IsProvSta { get { return bol; } set { bol = value; } }
-        private bool bom;
-        public bool IsCitySta { get { return bom; } set { bom = value; } }
-        private int bon;
-        public int UsageDictId { get { return bon; } set { bon = value; } }
+        public int IsInvalid { get { return isInvalid; } set { isInvalid = value; } }
+        private int usageId;
+        public int UsageId { get { return usageId; } set { usageId = value; } }
+        private int chargeType;
+        public int ChargeType { get { return chargeType; } set { chargeType = value; } }
+        private string exeDeptId;
+        public string ExeDeptId { get { return exeDeptId; } set { exeDeptId = value; } }
+        private decimal pharId;
+        public decimal PharId { get { return pharId; } set { pharId = value; } }
+        private string inExeDeptId;
+        public string InExeDeptId { get { return inExeDeptId; } set { inExeDeptId = value; } }
+        private int antibioticsGrade;
+        public int AntibioticsGrade { get { return antibioticsGrade; } set { antibioticsGrade = value; } }
+        private bool isExpensive;
+        public bool IsExpensive { get { return isExpensive; } set { isExpensive = value; } }
+        private bool isPoison;
+        public bool IsPoison { get { return isPoison; } set { isPoison = value; } }
+        private bool isPsychotropic1;
+        public bool IsPsychotropic1 { get { return isPsychotropic1; } set { isPsychotropic1 = value; } }
+        private bool isPsychotropic2;
+        public bool IsPsychotropic2 { get { return isPsychotropic2; } set { isPsychotropic2 = value; } }
+        private bool isNationalSta;
+        public bool IsNationalSta { get { return isNationalSta; } set { isNationalSta = value; } }
+        private bool isProvSta;
+        public bool IsProvSta { get { return isProvSta; } set { isProvSta = value; } }
+        private bool isCitySta;
+        public bool IsCitySta { get { return isCitySta; } set { isCitySta = value; } }
+        private int usageDictId;
+        public int UsageDictId { get { return usageDictId; } set { usageDictId = value; } }
 
         /// <summary>
         /// Element names written here are the names a reader has to look up. The order only affects

@@ -17,21 +17,21 @@ namespace SelbeNo.DICT
         public InStorageClass(int id, string name)
             : base(HisDictType.入库类型, id, name) { }
 
-        private int bnl;
-        public int InStorageClassType { get { return bnl; } set { bnl = value; } }
+        private int inStorageClassType;
+        public int InStorageClassType { get { return inStorageClassType; } set { inStorageClassType = value; } }
 
-        private string bnm;
-        private string bnn;
+        private string prefix;
+        private string codeUseage;
 
         public string Prefix
         {
             get
             {
-                return (this.bnm);
+                return (this.prefix);
             }
             set
             {
-                this.bnm = value;
+                this.prefix = value;
             }
         }
 
@@ -39,11 +39,11 @@ namespace SelbeNo.DICT
         {
             get
             {
-                return (this.bnn);
+                return (this.codeUseage);
             }
             set
             {
-                this.bnn = value;
+                this.codeUseage = value;
             }
         }
 
