@@ -9,7 +9,7 @@ using ZYUtilTools;
 namespace SelbeNoTests
 {
     /// <summary>
-    /// Job 2: dictionary entries of the AbstractDict family and the IDICTFull entries.
+    /// Dictionary entries of the AbstractDict family and the IDICTFull entries.
     /// </summary>
     public class DictionaryTests
     {

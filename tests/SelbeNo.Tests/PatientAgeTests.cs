@@ -5,7 +5,7 @@ using Xunit;
 namespace SelbeNoTests
 {
     /// <summary>
-    /// Job 4: the patient's age text, value and unit, and the birth date worked out from them.
+    /// The patient's age text, value and unit, and the birth date worked out from them.
     /// </summary>
     public class PatientAgeTests
     {

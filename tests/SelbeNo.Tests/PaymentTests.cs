@@ -4,7 +4,7 @@ using Xunit;
 namespace SelbeNoTests
 {
     /// <summary>
-    /// Job 6: the net amount of a payment split, and copies that stand apart from the original.
+    /// The net amount of a payment split, and copies that stand apart from the original.
     /// </summary>
     public class PaymentTests
     {

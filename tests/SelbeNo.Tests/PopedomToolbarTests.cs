@@ -5,7 +5,7 @@ using Xunit;
 namespace SelbeNoTests
 {
     /// <summary>
-    /// Job 5: a permission as a toolbar item and as one toolbar cell.
+    /// A permission as a toolbar item and as one toolbar cell.
     /// </summary>
     public class PopedomToolbarTests
     {

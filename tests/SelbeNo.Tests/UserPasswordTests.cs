@@ -4,7 +4,7 @@ using Xunit;
 namespace SelbeNoTests
 {
     /// <summary>
-    /// Job 3: User.Password stores the MD5 hash of a plain password and keeps a 32-character value.
+    /// User.Password stores the MD5 hash of a plain password and keeps a 32-character value.
     /// </summary>
     public class UserPasswordTests
     {

@@ -7,7 +7,7 @@ using Xunit;
 namespace SelbeNoTests
 {
     /// <summary>
-    /// Job 1: a record carried as XML by ToXML and read back by InitByXML.
+    /// A record carried as XML by ToXML and read back by InitByXML.
     /// </summary>
     public class XmlRoundTripTests
     {
