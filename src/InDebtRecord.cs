@@ -234,7 +234,7 @@ namespace SelbeNo
             try
             {
                 this.DebtId = Convert.ToDecimal(xn.SelectSingleNode("DebtId").InnerText);
-                this.HospitalId = xn.SelectSingleNode("HospitalId").InnerText.ToString();
+                this.HospitalId = xn.SelectSingleNode("HospitalId").InnerText;
                 this.InPatId = Convert.ToDecimal(xn.SelectSingleNode("InPatId").InnerText);
                 this.PatSettleTimes = Convert.ToInt32(xn.SelectSingleNode("PatSettleTimes").InnerText);
                 this.PatInHosId = Convert.ToDecimal(xn.SelectSingleNode("PatInHosId").InnerText);
@@ -250,9 +250,9 @@ namespace SelbeNo
                 // and its time separator replaces ':' in the pattern. If that separator is not
                 // ':', parsing fails.
                 this.CreateTime = DateTime.ParseExact(xn.SelectSingleNode("CreateTime").InnerText, "yyyy-MM-dd HH:mm:ss", null);
-                this.OperatorId = xn.SelectSingleNode("OperatorId").InnerText.ToString();
-                this.OperatorDeptId = xn.SelectSingleNode("OperatorDeptId").InnerText.ToString();
-                this.CardCode = xn.SelectSingleNode("CardCode").InnerText.ToString();
+                this.OperatorId = xn.SelectSingleNode("OperatorId").InnerText;
+                this.OperatorDeptId = xn.SelectSingleNode("OperatorDeptId").InnerText;
+                this.CardCode = xn.SelectSingleNode("CardCode").InnerText;
                 this.TallySerial = Convert.ToDecimal(xn.SelectSingleNode("TallySerial").InnerText);
                 this.TallyTime = DateTime.ParseExact(xn.SelectSingleNode("TallyTime").InnerText, "yyyy-MM-dd HH:mm:ss", null);
                 this.TallyTimeDept = DateTime.ParseExact(xn.SelectSingleNode("TallyTimeDept").InnerText, "yyyy-MM-dd HH:mm:ss", null);

@@ -837,19 +837,19 @@ namespace SelbeNo
                 // separator, both here and when writing. The writer and reader must therefore run
                 // under the same culture.
                 this.InsertTime = DateTime.ParseExact(
-                    root.SelectSingleNode("InsertTime").InnerText.ToString(),
+                    root.SelectSingleNode("InsertTime").InnerText,
                     "yyyy-MM-dd HH:mm:ss",
                     null);
                 this.InsertTimeSys = DateTime.ParseExact(
-                    root.SelectSingleNode("InsertTimeSys").InnerText.ToString(),
+                    root.SelectSingleNode("InsertTimeSys").InnerText,
                     "yyyy-MM-dd HH:mm:ss",
                     null);
                 this.StartTime = DateTime.ParseExact(
-                    root.SelectSingleNode("StartTime").InnerText.ToString(),
+                    root.SelectSingleNode("StartTime").InnerText,
                     "yyyy-MM-dd HH:mm:ss",
                     null);
                 this.EndTime = DateTime.ParseExact(
-                    root.SelectSingleNode("EndTime").InnerText.ToString(),
+                    root.SelectSingleNode("EndTime").InnerText,
                     "yyyy-MM-dd HH:mm:ss",
                     null);
                 // Duration is read back as written, including negative values such as the stop
@@ -864,19 +864,19 @@ namespace SelbeNo
                 this.StopDeptId = root.SelectSingleNode("StopDeptId").InnerText;
                 this.StopDocId = root.SelectSingleNode("StopDocId").InnerText;
                 this.StopTime = DateTime.ParseExact(
-                    root.SelectSingleNode("StopTime").InnerText.ToString(),
+                    root.SelectSingleNode("StopTime").InnerText,
                     "yyyy-MM-dd HH:mm:ss",
                     null);
                 this.StopTimeSys = DateTime.ParseExact(
-                    root.SelectSingleNode("StopTimeSys").InnerText.ToString(),
+                    root.SelectSingleNode("StopTimeSys").InnerText,
                     "yyyy-MM-dd HH:mm:ss",
                     null);
                 this.NurseStopTime = DateTime.ParseExact(
-                    root.SelectSingleNode("NurseStopTime").InnerText.ToString(),
+                    root.SelectSingleNode("NurseStopTime").InnerText,
                     "yyyy-MM-dd HH:mm:ss",
                     null);
                 this.NurseStopTimeSys = DateTime.ParseExact(
-                    root.SelectSingleNode("NurseStopTimeSys").InnerText.ToString(),
+                    root.SelectSingleNode("NurseStopTimeSys").InnerText,
                     "yyyy-MM-dd HH:mm:ss",
                     null);
                 this.BillingType = int.Parse(root.SelectSingleNode("BillingType").InnerText);
@@ -889,11 +889,11 @@ namespace SelbeNo
                 // accepted.
                 this.BabyId = decimal.Parse(root.SelectSingleNode("BabyId").InnerText);
                 this.LastExecTime = DateTime.ParseExact(
-                    root.SelectSingleNode("LastExecTime").InnerText.ToString(),
+                    root.SelectSingleNode("LastExecTime").InnerText,
                     "yyyy-MM-dd HH:mm:ss",
                     null);
                 this.LastBillTime = DateTime.ParseExact(
-                    root.SelectSingleNode("LastBillTime").InnerText.ToString(),
+                    root.SelectSingleNode("LastBillTime").InnerText,
                     "yyyy-MM-dd HH:mm:ss",
                     null);
                 this.WardId = root.SelectSingleNode("WardId").InnerText;

@@ -90,8 +90,8 @@ namespace SelbeNo
                 this.SettleId = Convert.ToDecimal(xn.SelectSingleNode("SettleId").InnerText);
                 // InnerText is never null once the element exists, so the string fields come back
                 // as "" rather than null.
-                this.InvoiceItemId = xn.SelectSingleNode("InvoiceItemId").InnerText.ToString();
-                this.InvoiceItemName = xn.SelectSingleNode("InvoiceItemName").InnerText.ToString();
+                this.InvoiceItemId = xn.SelectSingleNode("InvoiceItemId").InnerText;
+                this.InvoiceItemName = xn.SelectSingleNode("InvoiceItemName").InnerText;
                 this.Amount = Convert.ToDecimal(xn.SelectSingleNode("Amount").InnerText);
                 this.DetailId = Convert.ToDecimal(xn.SelectSingleNode("DetailId").InnerText);
             }

@@ -227,21 +227,21 @@ namespace SelbeNo
                 // exception is dropped and a generic one is thrown, so the caller cannot tell
                 // which field failed.
                 this.InvoiceId = Convert.ToDecimal(xn.SelectSingleNode("InvoiceId").InnerText);
-                this.DocSysId = xn.SelectSingleNode("DocSysId").InnerText.ToString();
-                this.BillDeptId = xn.SelectSingleNode("BillDeptId").InnerText.ToString();
-                this.ExeDeptId = xn.SelectSingleNode("ExeDeptId").InnerText.ToString();
+                this.DocSysId = xn.SelectSingleNode("DocSysId").InnerText;
+                this.BillDeptId = xn.SelectSingleNode("BillDeptId").InnerText;
+                this.ExeDeptId = xn.SelectSingleNode("ExeDeptId").InnerText;
                 this.Quantity = Convert.ToDecimal(xn.SelectSingleNode("Quantity").InnerText);
-                this.Unit = xn.SelectSingleNode("Unit").InnerText.ToString();
+                this.Unit = xn.SelectSingleNode("Unit").InnerText;
                 this.Price = Convert.ToDecimal(xn.SelectSingleNode("Price").InnerText);
                 this.ChargeId = Convert.ToDecimal(xn.SelectSingleNode("ChargeId").InnerText);
                 this.Amount = Convert.ToDecimal(xn.SelectSingleNode("Amount").InnerText);
                 this.PreferentialAmount = Convert.ToDecimal(xn.SelectSingleNode("PreferentialAmount").InnerText);
                 this.MedInsuranceAmount = Convert.ToDecimal(xn.SelectSingleNode("MedInsuranceAmount").InnerText);
                 this.GetAmount = Convert.ToDecimal(xn.SelectSingleNode("GetAmount").InnerText);
-                this.Spec = xn.SelectSingleNode("Spec").InnerText.ToString();
+                this.Spec = xn.SelectSingleNode("Spec").InnerText;
 
                 this.Dose = Convert.ToDecimal(xn.SelectSingleNode("Dose").InnerText);
-                this.DoseUnit = xn.SelectSingleNode("DoseUnit").InnerText.ToString();
+                this.DoseUnit = xn.SelectSingleNode("DoseUnit").InnerText;
                 this.UsageId = Convert.ToInt32(xn.SelectSingleNode("UsageId").InnerText);
                 this.FrequencyId = Convert.ToInt32(xn.SelectSingleNode("FrequencyId").InnerText);
                 this.DaysCount = Convert.ToInt32(xn.SelectSingleNode("DaysCount").InnerText);
@@ -264,8 +264,8 @@ namespace SelbeNo
 
                 this.Id2 = Convert.ToDecimal(xn.SelectSingleNode("Id2").InnerText);
                 this.Id1 = Convert.ToDecimal(xn.SelectSingleNode("Id1").InnerText);
-                this.Col1 = xn.SelectSingleNode("Col1").InnerText.ToString();
-                this.Col2 = xn.SelectSingleNode("Col2").InnerText.ToString();
+                this.Col1 = xn.SelectSingleNode("Col1").InnerText;
+                this.Col2 = xn.SelectSingleNode("Col2").InnerText;
 
             }
             catch
